@@ -149,11 +149,10 @@ namespace WelneLix
                         emlHtmlBody = emlHtmlBody.Replace(StringTable.Get(5576), StringTable.Get(28529));
                     }
                 }
-                else if (emlHtmlBody.IndexOf(StringTable.Get(34712), 0) > 0)
+                else if (emlHtmlBody.IndexOf(StringTable.Get(34712), 0) >= 0)
                 {
                     // Reached only when neither outer marker occurs and this branch's marker is
-                    // found at an index greater than zero, so a match at the very start of the
-                    // body does not count. The output entry here is the one the first branch
+                    // found anywhere in the body. The output entry here is the one the first branch
                     // deletes outright. In this branch it is kept as output, and the same entry is
                     // produced again further down.
                     emlHtmlBody = emlHtmlBody.Replace(StringTable.Get(40815), StringTable.Get(40812));

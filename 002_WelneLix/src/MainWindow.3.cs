@@ -142,10 +142,7 @@ namespace WelneLix
                 }
                 else
                 {
-                    // The comparison is greater than zero, not greater than or equal, so a marker
-                    // found only at index 0 does not count. A body that begins with the marker and
-                    // holds no later copy is left unchanged.
-                    if (html.IndexOf(StringPool.Get(34712), 0) > 0)
+                    if (html.IndexOf(StringPool.Get(34712), 0) >= 0)
                     {
                         // Many replacement strings in this branch are the same pool entries the
                         // first branch produces. Both paths therefore map their differing inputs

@@ -1,0 +1,135 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MailKit;
+using MailKit.Net.Imap;
+using MimeKit;
+using Xunit;
+
+namespace WelneLix.Tests
+{
+    /// <summary>
+    /// J5 a run, J6 the uploads and J8 the logs, against the local IMAP server that tests/run
+    /// starts; App.config points the Gmail and Office 365 servers at it.
+    /// </summary>
+    public class RunTests
+    {
+        private static readonly string Server = ConfigurationManager.AppSettings["GmailServer"];
+        private static readonly string Body = StringTable.Get(39209) + StringTable.Get(39241) + StringTable.Get(39257);
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "welnelix-" + Guid.NewGuid().ToString("N"));
+
+        public RunTests()
+        {
+            Directory.CreateDirectory(this.folder);
+            for (int i = 0; i < 2; i++)
+            {
+                MimeMessage message = new MimeMessage();
+                message.From.Add(new MailboxAddress("Sender", "sender@example.com"));
+                message.To.Add(new MailboxAddress("Reader", "reader@example.com"));
+                message.Subject = "Message " + i;
+                message.Body = new TextPart("html") { Text = Body };
+                message.WriteTo(Path.Combine(this.folder, i + ".eml"));
+            }
+        }
+
+        /// <summary>
+        /// Sets the format on a window that is never shown (the gate acts at Load), then runs
+        /// do_job as the background worker does. With no window handle the error box is not shown.
+        /// </summary>
+        private void Upload(int code, bool otherImapServer, string configuration, string account, string password)
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                window.strInstallationPath = this.folder;
+                window.Set("strSourceDirectory", this.folder);
+                window.Get<ComboBox>("saveFormatComboBox").SelectedIndex = code;
+                window.Get<CheckBox>("additionalOptionCheckBox").Checked = otherImapServer;
+                window.Get<TextBox>("configurationTextBox").Text = configuration;
+                window.Get<TextBox>("ca6a4515713ba0bca4d84ea7b10b2f3c2").Text = account;
+                window.Get<TextBox>("c4cbb7c138812c3e7c15aa22ac84d0ebf").Text = password;
+                window.Call("do_job", null, null);
+            }
+        }
+
+        private static string[] Landed(string account)
+        {
+            using (ImapClient client = new ImapClient())
+            {
+                string[] hostAndPort = Server.Split(':');
+                client.Connect(hostAndPort[0], int.Parse(hostAndPort[1]));
+                client.Authenticate(account, "secret");
+                IMailFolder mailbox = client.GetFolder(DateTime.Now.ToString(StringTable.Get(3668)));
+                mailbox.Open(FolderAccess.ReadOnly);
+                return Enumerable.Range(0, mailbox.Count).Select(i => mailbox.GetMessage(i).HtmlBody).ToArray();
+            }
+        }
+
+        [Theory]
+        [InlineData(28, false, "")]
+        [InlineData(37, true, "server")]
+        [InlineData(29, false, "")]
+        [InlineData(32, false, "server")]
+        public void EachServiceLandsTheSourceMessagesNormalized(int code, bool otherImapServer, string configuration)
+        {
+            string account = "user" + Guid.NewGuid().ToString("N");
+
+            this.Upload(code, otherImapServer, configuration == "server" ? Server : configuration, account, "secret");
+
+            string[] bodies = Landed(account);
+            Assert.Equal(2, bodies.Length);
+            Assert.All(bodies, body => Assert.Contains(StringTable.Get(39270), body));
+            Assert.All(bodies, body => Assert.DoesNotContain(StringTable.Get(39257), body));
+        }
+
+        [Fact]
+        public void UploadWritesOnePropertiesLinePerMessage()
+        {
+            this.Upload(29, false, "", "user" + Guid.NewGuid().ToString("N"), "secret");
+
+            string[] lines = File.ReadAllLines(Path.Combine(this.folder, "AllProperties_WelneLix.txt"));
+            Assert.Equal(2, lines.Length);
+            Assert.Contains(lines, line => line.Contains("Message 0") && line.Contains("sender@example.com"));
+        }
+
+        [Fact]
+        public void WrongPasswordIsLoggedToDebugTxt()
+        {
+            this.Upload(28, false, "", "user" + Guid.NewGuid().ToString("N"), "wrong");
+
+            Assert.Single(File.ReadAllLines(Path.Combine(this.folder, "Debug.txt")));
+            Assert.False(File.Exists(Path.Combine(this.folder, "AllProperties_WelneLix.txt")));
+        }
+
+        [Fact]
+        public void RunLocksTheOptionsUntilItEnds()
+        {
+            using (MainWindow window = Window.Shown())
+            {
+                Control[] options =
+                {
+                    window.Get<Button>("c1d07a48d42ed253437c31b30088c09df"), window.Get<Button>("c2042ee367308717c9c00684e3da73c7b"),
+                    window.Get<TextBox>("cc44afad711e37872361a4de0e08f9a1e"), window.Get<TextBox>("ca6a4515713ba0bca4d84ea7b10b2f3c2"),
+                    window.Get<TextBox>("c4cbb7c138812c3e7c15aa22ac84d0ebf"),
+                };
+                Label status = window.Get<Label>("cd43d7a0c753cc00418e4f311d79844f1");
+
+                window.Get<Button>("c1d07a48d42ed253437c31b30088c09df").PerformClick();
+
+                Assert.All(options, option => Assert.False(option.Enabled));
+                Assert.True(status.Enabled);
+                Assert.Equal(StringTable.Get(3015), status.Text);
+                DateTime deadline = DateTime.Now.AddSeconds(10);
+                while (!options[0].Enabled && DateTime.Now < deadline)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.All(options, option => Assert.True(option.Enabled));
+                Assert.False(status.Enabled);
+            }
+        }
+    }
+}
