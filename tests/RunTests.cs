@@ -68,15 +68,15 @@ namespace WelneLix.Tests
         }
 
         [Theory]
-        [InlineData(28, false, "")]
-        [InlineData(37, true, "server")]
-        [InlineData(29, false, "")]
-        [InlineData(32, false, "server")]
-        public void EachServiceLandsTheSourceMessagesNormalized(int code, bool otherImapServer, string configuration)
+        [InlineData(28, false, false)]
+        [InlineData(37, true, true)]
+        [InlineData(29, false, false)]
+        [InlineData(32, false, true)]
+        public void EachServiceLandsTheSourceMessagesNormalized(int code, bool otherImapServer, bool serverInWindow)
         {
             string account = "user" + Guid.NewGuid().ToString("N");
 
-            this.Upload(code, otherImapServer, configuration == "server" ? Server : configuration, account, "secret");
+            this.Upload(code, otherImapServer, serverInWindow ? Server : "", account, "secret");
 
             string[] bodies = Landed(account);
             Assert.Equal(2, bodies.Length);
