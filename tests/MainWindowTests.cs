@@ -1,10 +1,11 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
 namespace WelneLix.Tests
 {
-    /// <summary>J1 start, J2 format choice and J4 defaults, through the window as the program builds it.</summary>
+    /// <summary>J1 start, J2 format choice, J3 destination and J4 defaults, through the window as the program builds it.</summary>
     public class MainWindowTests
     {
         private static readonly string Desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -73,6 +74,44 @@ namespace WelneLix.Tests
                 Assert.True(window.Get<TextBox>("configurationTextBox").Visible);
                 Assert.Equal(StringTable.Get(18065), window.Get<Label>("configurationLabel").Text);
                 Assert.False(window.Get<CheckBox>("additionalOptionCheckBox").Visible);
+            }
+        }
+
+        [Fact]
+        public void BrowseShowsTheOutputFolderItMakesOrTheFileChosenToSave()
+        {
+            string chosen = Path.Combine(Path.GetTempPath(), "welnelix-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(chosen);
+            using (MainWindow window = Window.Shown())
+            using (Timer answer = new Timer { Interval = 100 })
+            {
+                window.Get<FolderBrowserDialog>("cfd574006a43312a6af7228b4acc05a64").SelectedPath = chosen;
+                // The dialogs are modal: a timer finds the open one and accepts it (the preset folder, or
+                // the suggested file of code 4).
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != window && open.AcceptButton != null)
+                        {
+                            answer.Stop();
+                            open.AcceptButton.PerformClick();
+                            return;
+                        }
+                    }
+                };
+                answer.Start();
+                window.Get<Button>("browseDestinationButton").PerformClick();
+
+                string folder = chosen + StringTable.Get(5617) + StringTable.Get(3140) + StringTable.Get(5576) + Now;
+                Assert.True(Directory.Exists(folder));
+                Assert.Equal(folder, window.Get<TextBox>("destinationPathTextBox").Text);
+
+                window.Get<ComboBox>("saveFormatComboBox").SelectedIndex = 4;
+                answer.Start();
+                window.Get<Button>("browseDestinationButton").PerformClick();
+                Assert.StartsWith(StringTable.Get(3140) + StringTable.Get(5576) + Now,
+                    Path.GetFileName(window.Get<TextBox>("destinationPathTextBox").Text));
             }
         }
 
