@@ -98,46 +98,38 @@ namespace WelneLix
         /// <summary>
         /// Appends every .eml message of the source folder, its HTML body normalized, to the mailbox
         /// folder named by the destination text, created when absent. The server is "host" or
-        /// "host:port"; a bare host means port 993.
+        /// "host:port"; a bare host means port 993. A failure reaches do_job, which logs and shows it.
         /// </summary>
         private void UploadMessages(string server)
         {
-            try
+            string[] hostAndPort = server.Split(':');
+            using (ImapClient client = new ImapClient())
             {
-                string[] hostAndPort = server.Split(':');
-                using (ImapClient client = new ImapClient())
+                client.Connect(hostAndPort[0], hostAndPort.Length > 1 ? int.Parse(hostAndPort[1]) : 993);
+                client.Authenticate(this.ca6a4515713ba0bca4d84ea7b10b2f3c2.Text, this.c4cbb7c138812c3e7c15aa22ac84d0ebf.Text);
+                IMailFolder folder;
+                try
                 {
-                    client.Connect(hostAndPort[0], hostAndPort.Length > 1 ? int.Parse(hostAndPort[1]) : 993);
-                    client.Authenticate(this.ca6a4515713ba0bca4d84ea7b10b2f3c2.Text, this.c4cbb7c138812c3e7c15aa22ac84d0ebf.Text);
-                    IMailFolder folder;
-                    try
-                    {
-                        folder = client.GetFolder(this.destinationPathTextBox.Text);
-                    }
-                    catch (FolderNotFoundException)
-                    {
-                        folder = client.GetFolder(client.PersonalNamespaces[0]).Create(this.destinationPathTextBox.Text, true);
-                    }
-                    foreach (string file in Directory.GetFiles(this.strSourceDirectory, "*.eml"))
-                    {
-                        MimeMessage message = MimeMessage.Load(file);
-                        TextPart htmlPart = message.BodyParts.OfType<TextPart>().FirstOrDefault(part => part.IsHtml);
-                        if (htmlPart != null)
-                        {
-                            string html = htmlPart.Text;
-                            this.NormalizeHtmlBody(ref html);
-                            htmlPart.Text = html;
-                        }
-                        this.WriteAllProperty(message.Date + "\t" + message.From + "\t" + message.Subject);
-                        folder.Append(message);
-                    }
-                    client.Disconnect(true);
+                    folder = client.GetFolder(this.destinationPathTextBox.Text);
                 }
-            }
-            catch (Exception ex)
-            {
-                this.CreateLogFile(ex.Message);
-                this.display_error();
+                catch (FolderNotFoundException)
+                {
+                    folder = client.GetFolder(client.PersonalNamespaces[0]).Create(this.destinationPathTextBox.Text, true);
+                }
+                foreach (string file in Directory.GetFiles(this.strSourceDirectory, "*.eml"))
+                {
+                    MimeMessage message = MimeMessage.Load(file);
+                    TextPart htmlPart = message.BodyParts.OfType<TextPart>().FirstOrDefault(part => part.IsHtml);
+                    if (htmlPart != null)
+                    {
+                        string html = htmlPart.Text;
+                        this.NormalizeHtmlBody(ref html);
+                        htmlPart.Text = html;
+                    }
+                    this.WriteAllProperty(message.Date + "\t" + message.From + "\t" + message.Subject);
+                    folder.Append(message);
+                }
+                client.Disconnect(true);
             }
         }
     }

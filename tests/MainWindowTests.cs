@@ -107,6 +107,15 @@ namespace WelneLix.Tests
                 Assert.True(Directory.Exists(folder));
                 Assert.Equal(folder, window.Get<TextBox>("destinationPathTextBox").Text);
 
+                // Codes 24 and 25 also make a file at that path, closed for the run to write.
+                window.Set("selectedFormatIndex", 24);
+                window.Get<FolderBrowserDialog>("cfd574006a43312a6af7228b4acc05a64").SelectedPath = folder;
+                answer.Start();
+                window.Get<Button>("browseDestinationButton").PerformClick();
+                string file = folder + StringTable.Get(5617) + StringTable.Get(3140) + StringTable.Get(5576) + Now;
+                Assert.Equal(file + StringTable.Get(5663), window.Get<TextBox>("destinationPathTextBox").Text);
+                File.Open(file, FileMode.Open, FileAccess.Write, FileShare.None).Dispose();
+
                 window.Get<ComboBox>("saveFormatComboBox").SelectedIndex = 4;
                 answer.Start();
                 window.Get<Button>("browseDestinationButton").PerformClick();

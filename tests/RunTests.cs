@@ -36,13 +36,28 @@ namespace WelneLix.Tests
         }
 
         /// <summary>
-        /// Sets the format on a window that is never shown (the gate acts at Load), then runs
-        /// do_job as the background worker does. With no window handle the error box is not shown.
+        /// Sets the format on a window that has a handle but is never shown (the gate acts at Load),
+        /// then runs do_job as the background worker does. Tells whether an error box came up.
         /// </summary>
-        private void Upload(int code, bool otherImapServer, string configuration, string account, string password)
+        private bool Upload(int code, bool otherImapServer, string configuration, string account, string password)
         {
             using (MainWindow window = new MainWindow())
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
             {
+                IntPtr handle = window.Handle;
+                bool errorShown = false;
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != window)
+                        {
+                            errorShown = true;
+                            open.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                    }
+                };
                 window.strInstallationPath = this.folder;
                 window.Set("strSourceDirectory", this.folder);
                 window.Get<ComboBox>("saveFormatComboBox").SelectedIndex = code;
@@ -50,7 +65,10 @@ namespace WelneLix.Tests
                 window.Get<TextBox>("configurationTextBox").Text = configuration;
                 window.Get<TextBox>("ca6a4515713ba0bca4d84ea7b10b2f3c2").Text = account;
                 window.Get<TextBox>("c4cbb7c138812c3e7c15aa22ac84d0ebf").Text = password;
+                answer.Start();
                 window.Call("do_job", null, null);
+                Application.DoEvents();
+                return errorShown;
             }
         }
 
@@ -76,7 +94,7 @@ namespace WelneLix.Tests
         {
             string account = "user" + Guid.NewGuid().ToString("N");
 
-            this.Upload(code, otherImapServer, serverInWindow ? Server : "", account, "secret");
+            Assert.False(this.Upload(code, otherImapServer, serverInWindow ? Server : "", account, "secret"));
 
             string[] bodies = Landed(account);
             Assert.Equal(2, bodies.Length);
@@ -95,9 +113,9 @@ namespace WelneLix.Tests
         }
 
         [Fact]
-        public void WrongPasswordIsLoggedToDebugTxt()
+        public void WrongPasswordIsLoggedToDebugTxtAndShown()
         {
-            this.Upload(28, false, "", "user" + Guid.NewGuid().ToString("N"), "wrong");
+            Assert.True(this.Upload(28, false, "", "user" + Guid.NewGuid().ToString("N"), "wrong"));
 
             Assert.Single(File.ReadAllLines(Path.Combine(this.folder, "Debug.txt")));
             Assert.False(File.Exists(Path.Combine(this.folder, "AllProperties_WelneLix.txt")));

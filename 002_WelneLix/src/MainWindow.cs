@@ -107,8 +107,10 @@ namespace WelneLix
                         ExchangeServerOption();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.CreateLogFile(ex.Message);
+                this.display_error();
             }
         }
 
@@ -145,7 +147,7 @@ namespace WelneLix
                     if (selectedFormatIndex == 24 || selectedFormatIndex == 25)
                     {
                         cd0f5da01872429509b1266daa1e17402 = selectedPath;
-                        File.Create(cd0f5da01872429509b1266daa1e17402);
+                        File.Create(cd0f5da01872429509b1266daa1e17402).Close();
                         cd0f5da01872429509b1266daa1e17402 = selectedPath + A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5663);
                         Directory.CreateDirectory(cd0f5da01872429509b1266daa1e17402);
                         destinationPathTextBox.Text = cd0f5da01872429509b1266daa1e17402;

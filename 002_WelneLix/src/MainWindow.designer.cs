@@ -357,7 +357,7 @@ namespace WelneLix
 						using (StreamReader reader = new StreamReader(profilesIniPath))
 						{
 							reader.ReadLine();
-							profileName = reader.ReadLine();
+							profileName = reader.ReadLine() ?? string.Empty;
 							profileName = profileName.Replace(StringTable.Get(18397), "");
 						}
 					}
