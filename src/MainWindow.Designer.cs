@@ -10,8 +10,8 @@ namespace WelneLix
         private TabPage outputTabPage;
         private TabPage optionsTabPage;
         private Label optionsDescriptionLabel;
-        private Button c2042ee367308717c9c00684e3da73c7b;
-        private TextBox cc44afad711e37872361a4de0e08f9a1e;
+        private Button sourceFolderButton;
+        private TextBox sourceFolderTextBox;
         private Label stepDescriptionLabel;
         private ComboBox saveFormatComboBox;
         private Label outputModeLabel;
@@ -23,9 +23,9 @@ namespace WelneLix
         private Panel formatInfoPanel;
         private Label formatInfoLabel;
         private Label accountLabel;
-        private TextBox ca6a4515713ba0bca4d84ea7b10b2f3c2;
+        private TextBox accountTextBox;
         private Label passwordLabel;
-        private TextBox c4cbb7c138812c3e7c15aa22ac84d0ebf;
+        private TextBox passwordTextBox;
         private Label outputOptionLabel;
         private ComboBox outputOptionComboBox;
         private CheckBox additionalOptionCheckBox;
@@ -42,21 +42,21 @@ namespace WelneLix
         private RadioButton alternateModeRadioButton;
         private CheckBox filterCheckBox;
         private Button filterSettingsButton;
-        private CheckBox c2c904fc7506094a40e6599cbb0c5a874;
-        private CheckBox c95cc07bb4037b70fa21b1f75b7a464f6;
-        private TextBox ca6c9399483be40024a0df9323eced136;
-        private ComboBox cf9aaafcb183d39c93a0f5473031b888a;
+        private CheckBox nameOptionsCheckBox;
+        private CheckBox customNameCheckBox;
+        private TextBox customNameTextBox;
+        private ComboBox namingComboBox;
         private Label csvOptionsLabel;
         private ComboBox csvOptionsComboBox;
         private Button csvOptionsButton;
         private Button advancedSettingsButton;
-        private Panel c52bfdaf40b57f97514ba483327787763;
-        private Label cd43d7a0c753cc00418e4f311d79844f1;
-        private Button c1d07a48d42ed253437c31b30088c09df;
+        private Panel statusPanel;
+        private Label statusLabel;
+        private Button convertButton;
         private SaveFileDialog saveFileDialog;
-        private FolderBrowserDialog cfd574006a43312a6af7228b4acc05a64;
+        private FolderBrowserDialog folderBrowserDialog;
         private BackgroundWorker backgroundWorker;
-        private Thread cc00f79e1c395a4b019a826cf6fd1bdeb;
+        private Thread runThread;
 
         private string applicationTitle = "WelneLix";
         private string strSourceDirectory = string.Empty;
@@ -65,9 +65,9 @@ namespace WelneLix
         private string conversionWarningText;
         private bool profileFolderFound;
         private string profileFolderPath;
-        private int c7c2a2a981f34e9156e441f6eacabf11c;
-        private string c968d762bd380ff1ab5c96a52274892f8;
-        private string cd0f5da01872429509b1266daa1e17402;
+        private int selectedOutputModeIndex;
+        private string defaultDestinationPath;
+        private string outputPath;
         private bool c1630c807b2552bd5d5e86f143e23c764;
         private bool cc24b7513166f503783fb7d1a0039e460;
 
@@ -77,8 +77,8 @@ namespace WelneLix
             this.outputTabPage = new TabPage();
             this.optionsTabPage = new TabPage();
             this.optionsDescriptionLabel = new Label();
-            this.c2042ee367308717c9c00684e3da73c7b = new Button();
-            this.cc44afad711e37872361a4de0e08f9a1e = new TextBox();
+            this.sourceFolderButton = new Button();
+            this.sourceFolderTextBox = new TextBox();
             this.stepDescriptionLabel = new Label();
             this.saveFormatComboBox = new ComboBox();
             this.outputModeLabel = new Label();
@@ -90,9 +90,9 @@ namespace WelneLix
             this.formatInfoPanel = new Panel();
             this.formatInfoLabel = new Label();
             this.accountLabel = new Label();
-            this.ca6a4515713ba0bca4d84ea7b10b2f3c2 = new TextBox();
+            this.accountTextBox = new TextBox();
             this.passwordLabel = new Label();
-            this.c4cbb7c138812c3e7c15aa22ac84d0ebf = new TextBox();
+            this.passwordTextBox = new TextBox();
             this.outputOptionLabel = new Label();
             this.outputOptionComboBox = new ComboBox();
             this.additionalOptionCheckBox = new CheckBox();
@@ -109,19 +109,19 @@ namespace WelneLix
             this.alternateModeRadioButton = new RadioButton();
             this.filterCheckBox = new CheckBox();
             this.filterSettingsButton = new Button();
-            this.c2c904fc7506094a40e6599cbb0c5a874 = new CheckBox();
-            this.c95cc07bb4037b70fa21b1f75b7a464f6 = new CheckBox();
-            this.ca6c9399483be40024a0df9323eced136 = new TextBox();
-            this.cf9aaafcb183d39c93a0f5473031b888a = new ComboBox();
+            this.nameOptionsCheckBox = new CheckBox();
+            this.customNameCheckBox = new CheckBox();
+            this.customNameTextBox = new TextBox();
+            this.namingComboBox = new ComboBox();
             this.csvOptionsLabel = new Label();
             this.csvOptionsComboBox = new ComboBox();
             this.csvOptionsButton = new Button();
             this.advancedSettingsButton = new Button();
-            this.c52bfdaf40b57f97514ba483327787763 = new Panel();
-            this.cd43d7a0c753cc00418e4f311d79844f1 = new Label();
-            this.c1d07a48d42ed253437c31b30088c09df = new Button();
+            this.statusPanel = new Panel();
+            this.statusLabel = new Label();
+            this.convertButton = new Button();
             this.saveFileDialog = new SaveFileDialog();
-            this.cfd574006a43312a6af7228b4acc05a64 = new FolderBrowserDialog();
+            this.folderBrowserDialog = new FolderBrowserDialog();
             this.backgroundWorker = new BackgroundWorker();
             this.SuspendLayout();
             //
@@ -139,13 +139,13 @@ namespace WelneLix
             //
             // source folder: a folder of .eml messages
             //
-            this.c2042ee367308717c9c00684e3da73c7b.Location = new System.Drawing.Point(10, 10);
-            this.c2042ee367308717c9c00684e3da73c7b.Size = new System.Drawing.Size(120, 25);
-            this.c2042ee367308717c9c00684e3da73c7b.Text = "Source folder...";
-            this.c2042ee367308717c9c00684e3da73c7b.Click += new System.EventHandler(this.sourceFolderButton_Click);
-            this.cc44afad711e37872361a4de0e08f9a1e.Location = new System.Drawing.Point(140, 12);
-            this.cc44afad711e37872361a4de0e08f9a1e.Size = new System.Drawing.Size(450, 20);
-            this.cc44afad711e37872361a4de0e08f9a1e.ReadOnly = true;
+            this.sourceFolderButton.Location = new System.Drawing.Point(10, 10);
+            this.sourceFolderButton.Size = new System.Drawing.Size(120, 25);
+            this.sourceFolderButton.Text = "Source folder...";
+            this.sourceFolderButton.Click += new System.EventHandler(this.sourceFolderButton_Click);
+            this.sourceFolderTextBox.Location = new System.Drawing.Point(140, 12);
+            this.sourceFolderTextBox.Size = new System.Drawing.Size(450, 20);
+            this.sourceFolderTextBox.ReadOnly = true;
             //
             // output format and mode
             //
@@ -201,14 +201,14 @@ namespace WelneLix
             this.accountLabel.Location = new System.Drawing.Point(0, 28);
             this.accountLabel.Size = new System.Drawing.Size(70, 20);
             this.accountLabel.Text = "Account";
-            this.ca6a4515713ba0bca4d84ea7b10b2f3c2.Location = new System.Drawing.Point(75, 25);
-            this.ca6a4515713ba0bca4d84ea7b10b2f3c2.Size = new System.Drawing.Size(200, 20);
+            this.accountTextBox.Location = new System.Drawing.Point(75, 25);
+            this.accountTextBox.Size = new System.Drawing.Size(200, 20);
             this.passwordLabel.Location = new System.Drawing.Point(290, 28);
             this.passwordLabel.Size = new System.Drawing.Size(70, 20);
             this.passwordLabel.Text = "Password";
-            this.c4cbb7c138812c3e7c15aa22ac84d0ebf.Location = new System.Drawing.Point(365, 25);
-            this.c4cbb7c138812c3e7c15aa22ac84d0ebf.Size = new System.Drawing.Size(200, 20);
-            this.c4cbb7c138812c3e7c15aa22ac84d0ebf.UseSystemPasswordChar = true;
+            this.passwordTextBox.Location = new System.Drawing.Point(365, 25);
+            this.passwordTextBox.Size = new System.Drawing.Size(200, 20);
+            this.passwordTextBox.UseSystemPasswordChar = true;
             this.outputOptionLabel.Location = new System.Drawing.Point(0, 58);
             this.outputOptionLabel.Size = new System.Drawing.Size(70, 20);
             this.outputOptionLabel.Text = "Option";
@@ -237,8 +237,8 @@ namespace WelneLix
             this.customOptionLabel.Location = new System.Drawing.Point(25, 118);
             this.customOptionLabel.Size = new System.Drawing.Size(545, 20);
             this.formatInfoPanel.Controls.AddRange(new Control[] {
-                this.formatInfoLabel, this.accountLabel, this.ca6a4515713ba0bca4d84ea7b10b2f3c2,
-                this.passwordLabel, this.c4cbb7c138812c3e7c15aa22ac84d0ebf, this.outputOptionLabel,
+                this.formatInfoLabel, this.accountLabel, this.accountTextBox,
+                this.passwordLabel, this.passwordTextBox, this.outputOptionLabel,
                 this.outputOptionComboBox, this.additionalOptionCheckBox, this.configurationLabel,
                 this.configurationTextBox, this.configurationButton, this.configurationCheckBox,
                 this.passwordProtectCheckBox, this.passwordInfoLabel, this.customOptionCheckBox,
@@ -266,18 +266,18 @@ namespace WelneLix
             //
             // custom output name, CSV options and advanced settings
             //
-            this.c2c904fc7506094a40e6599cbb0c5a874.Location = new System.Drawing.Point(10, 310);
-            this.c2c904fc7506094a40e6599cbb0c5a874.Size = new System.Drawing.Size(110, 20);
-            this.c2c904fc7506094a40e6599cbb0c5a874.Text = "Name options";
-            this.c95cc07bb4037b70fa21b1f75b7a464f6.Location = new System.Drawing.Point(125, 310);
-            this.c95cc07bb4037b70fa21b1f75b7a464f6.Size = new System.Drawing.Size(110, 20);
-            this.c95cc07bb4037b70fa21b1f75b7a464f6.Text = "Custom name";
-            this.ca6c9399483be40024a0df9323eced136.Location = new System.Drawing.Point(240, 308);
-            this.ca6c9399483be40024a0df9323eced136.Size = new System.Drawing.Size(150, 20);
-            this.cf9aaafcb183d39c93a0f5473031b888a.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cf9aaafcb183d39c93a0f5473031b888a.Location = new System.Drawing.Point(400, 308);
-            this.cf9aaafcb183d39c93a0f5473031b888a.Size = new System.Drawing.Size(190, 21);
-            this.cf9aaafcb183d39c93a0f5473031b888a.Items.AddRange(new object[] { "Naming 1", "Naming 2" });
+            this.nameOptionsCheckBox.Location = new System.Drawing.Point(10, 310);
+            this.nameOptionsCheckBox.Size = new System.Drawing.Size(110, 20);
+            this.nameOptionsCheckBox.Text = "Name options";
+            this.customNameCheckBox.Location = new System.Drawing.Point(125, 310);
+            this.customNameCheckBox.Size = new System.Drawing.Size(110, 20);
+            this.customNameCheckBox.Text = "Custom name";
+            this.customNameTextBox.Location = new System.Drawing.Point(240, 308);
+            this.customNameTextBox.Size = new System.Drawing.Size(150, 20);
+            this.namingComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.namingComboBox.Location = new System.Drawing.Point(400, 308);
+            this.namingComboBox.Size = new System.Drawing.Size(190, 21);
+            this.namingComboBox.Items.AddRange(new object[] { "Naming 1", "Naming 2" });
             this.csvOptionsLabel.Location = new System.Drawing.Point(10, 343);
             this.csvOptionsLabel.Size = new System.Drawing.Size(85, 20);
             this.csvOptionsLabel.Text = "CSV options";
@@ -292,29 +292,29 @@ namespace WelneLix
             this.advancedSettingsButton.Size = new System.Drawing.Size(190, 25);
             this.advancedSettingsButton.Text = "Advanced settings...";
             this.outputTabPage.Controls.AddRange(new Control[] {
-                this.c2042ee367308717c9c00684e3da73c7b, this.cc44afad711e37872361a4de0e08f9a1e,
+                this.sourceFolderButton, this.sourceFolderTextBox,
                 this.stepDescriptionLabel, this.saveFormatComboBox, this.outputModeLabel,
                 this.outputModeComboBox, this.destinationLabel, this.destinationPathTextBox,
                 this.browseDestinationButton, this.sameAsSourceCheckBox, this.formatInfoPanel,
                 this.filterGroupBox, this.filterCheckBox, this.filterSettingsButton,
-                this.c2c904fc7506094a40e6599cbb0c5a874, this.c95cc07bb4037b70fa21b1f75b7a464f6,
-                this.ca6c9399483be40024a0df9323eced136, this.cf9aaafcb183d39c93a0f5473031b888a,
+                this.nameOptionsCheckBox, this.customNameCheckBox,
+                this.customNameTextBox, this.namingComboBox,
                 this.csvOptionsLabel, this.csvOptionsComboBox, this.csvOptionsButton,
                 this.advancedSettingsButton });
             //
             // status of a run, and the convert button that starts one
             //
-            this.c52bfdaf40b57f97514ba483327787763.Location = new System.Drawing.Point(5, 420);
-            this.c52bfdaf40b57f97514ba483327787763.Size = new System.Drawing.Size(490, 30);
-            this.c52bfdaf40b57f97514ba483327787763.BorderStyle = BorderStyle.FixedSingle;
-            this.cd43d7a0c753cc00418e4f311d79844f1.Location = new System.Drawing.Point(5, 6);
-            this.cd43d7a0c753cc00418e4f311d79844f1.Size = new System.Drawing.Size(475, 20);
-            this.cd43d7a0c753cc00418e4f311d79844f1.Enabled = false;
-            this.c52bfdaf40b57f97514ba483327787763.Controls.Add(this.cd43d7a0c753cc00418e4f311d79844f1);
-            this.c1d07a48d42ed253437c31b30088c09df.Location = new System.Drawing.Point(505, 420);
-            this.c1d07a48d42ed253437c31b30088c09df.Size = new System.Drawing.Size(115, 30);
-            this.c1d07a48d42ed253437c31b30088c09df.Text = "Convert";
-            this.c1d07a48d42ed253437c31b30088c09df.Click += new System.EventHandler(this.convertButton_Click);
+            this.statusPanel.Location = new System.Drawing.Point(5, 420);
+            this.statusPanel.Size = new System.Drawing.Size(490, 30);
+            this.statusPanel.BorderStyle = BorderStyle.FixedSingle;
+            this.statusLabel.Location = new System.Drawing.Point(5, 6);
+            this.statusLabel.Size = new System.Drawing.Size(475, 20);
+            this.statusLabel.Enabled = false;
+            this.statusPanel.Controls.Add(this.statusLabel);
+            this.convertButton.Location = new System.Drawing.Point(505, 420);
+            this.convertButton.Size = new System.Drawing.Size(115, 30);
+            this.convertButton.Text = "Convert";
+            this.convertButton.Click += new System.EventHandler(this.convertButton_Click);
             this.backgroundWorker.DoWork += new DoWorkEventHandler(this.do_job);
             this.backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
             //
@@ -322,8 +322,8 @@ namespace WelneLix
             //
             this.ClientSize = new System.Drawing.Size(625, 460);
             this.Controls.Add(this.wizardTabControl);
-            this.Controls.Add(this.c52bfdaf40b57f97514ba483327787763);
-            this.Controls.Add(this.c1d07a48d42ed253437c31b30088c09df);
+            this.Controls.Add(this.statusPanel);
+            this.Controls.Add(this.convertButton);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Load += new System.EventHandler(this.MainWindow_Load);

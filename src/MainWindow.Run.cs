@@ -33,10 +33,10 @@ namespace WelneLix
 
         private void sourceFolderButton_Click(object sender, EventArgs e)
         {
-            if (this.cfd574006a43312a6af7228b4acc05a64.ShowDialog() == DialogResult.OK)
+            if (this.folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                this.strSourceDirectory = this.cfd574006a43312a6af7228b4acc05a64.SelectedPath;
-                this.cc44afad711e37872361a4de0e08f9a1e.Text = this.strSourceDirectory;
+                this.strSourceDirectory = this.folderBrowserDialog.SelectedPath;
+                this.sourceFolderTextBox.Text = this.strSourceDirectory;
             }
         }
 
@@ -53,13 +53,13 @@ namespace WelneLix
         {
             base.Invoke(new ThreadFilesdowload(delegate
             {
-                this.c1d07a48d42ed253437c31b30088c09df.Enabled = true;
-                this.c2042ee367308717c9c00684e3da73c7b.Enabled = true;
-                this.cc44afad711e37872361a4de0e08f9a1e.Enabled = true;
-                this.ca6a4515713ba0bca4d84ea7b10b2f3c2.Enabled = true;
-                this.c4cbb7c138812c3e7c15aa22ac84d0ebf.Enabled = true;
-                this.cd43d7a0c753cc00418e4f311d79844f1.Text = string.Empty;
-                this.cd43d7a0c753cc00418e4f311d79844f1.Enabled = false;
+                this.convertButton.Enabled = true;
+                this.sourceFolderButton.Enabled = true;
+                this.sourceFolderTextBox.Enabled = true;
+                this.accountTextBox.Enabled = true;
+                this.passwordTextBox.Enabled = true;
+                this.statusLabel.Text = string.Empty;
+                this.statusLabel.Enabled = false;
             }));
         }
 
@@ -106,7 +106,7 @@ namespace WelneLix
             using (ImapClient client = new ImapClient())
             {
                 client.Connect(hostAndPort[0], hostAndPort.Length > 1 ? int.Parse(hostAndPort[1]) : 993);
-                client.Authenticate(this.ca6a4515713ba0bca4d84ea7b10b2f3c2.Text, this.c4cbb7c138812c3e7c15aa22ac84d0ebf.Text);
+                client.Authenticate(this.accountTextBox.Text, this.passwordTextBox.Text);
                 IMailFolder folder;
                 try
                 {

@@ -14,25 +14,25 @@ namespace WelneLix
             {
                 // Controls may only be touched on the thread that created them. From any other
                 // thread, the method re-runs itself on the UI thread through Invoke.
-                if (!this.c52bfdaf40b57f97514ba483327787763.InvokeRequired)
+                if (!this.statusPanel.InvokeRequired)
                 {
-                    this.cd43d7a0c753cc00418e4f311d79844f1.Enabled = true;
+                    this.statusLabel.Enabled = true;
                     ThreadStart threadStart = new ThreadStart(this.thread_dummy);
-                    cc00f79e1c395a4b019a826cf6fd1bdeb = new Thread(threadStart);
+                    runThread = new Thread(threadStart);
 
-                    if (cc00f79e1c395a4b019a826cf6fd1bdeb != null)
+                    if (runThread != null)
                     {
-                        cd43d7a0c753cc00418e4f311d79844f1.Text = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3015);
+                        statusLabel.Text = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3015);
 
-                        c1d07a48d42ed253437c31b30088c09df.Enabled = false;
-                        c2042ee367308717c9c00684e3da73c7b.Enabled = false;
-                        cc44afad711e37872361a4de0e08f9a1e.Enabled = false;
-                        ca6a4515713ba0bca4d84ea7b10b2f3c2.Enabled = false;
-                        c4cbb7c138812c3e7c15aa22ac84d0ebf.Enabled = false;
+                        convertButton.Enabled = false;
+                        sourceFolderButton.Enabled = false;
+                        sourceFolderTextBox.Enabled = false;
+                        accountTextBox.Enabled = false;
+                        passwordTextBox.Enabled = false;
                     }
                     // The options are disabled before Start so they cannot change while the
                     // background thread runs.
-                    cc00f79e1c395a4b019a826cf6fd1bdeb.Start();
+                    runThread.Start();
                 }
                 else
                 {
@@ -54,22 +54,22 @@ namespace WelneLix
         {
             try
             {
-                if (!this.c52bfdaf40b57f97514ba483327787763.InvokeRequired)
+                if (!this.statusPanel.InvokeRequired)
                 {
-                    this.cd43d7a0c753cc00418e4f311d79844f1.Enabled = true;
-                    cc00f79e1c395a4b019a826cf6fd1bdeb = new Thread(new ThreadStart(this.thread_dummy));
-                    if (cc00f79e1c395a4b019a826cf6fd1bdeb != null)
+                    this.statusLabel.Enabled = true;
+                    runThread = new Thread(new ThreadStart(this.thread_dummy));
+                    if (runThread != null)
                     {
-                        cd43d7a0c753cc00418e4f311d79844f1.Text = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3015);
+                        statusLabel.Text = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3015);
 
-                        c1d07a48d42ed253437c31b30088c09df.Enabled = false;
-                        c2042ee367308717c9c00684e3da73c7b.Enabled = false;
-                        cc44afad711e37872361a4de0e08f9a1e.Enabled = false;
-                        ca6a4515713ba0bca4d84ea7b10b2f3c2.Enabled = false;
-                        c4cbb7c138812c3e7c15aa22ac84d0ebf.Enabled = false;
+                        convertButton.Enabled = false;
+                        sourceFolderButton.Enabled = false;
+                        sourceFolderTextBox.Enabled = false;
+                        accountTextBox.Enabled = false;
+                        passwordTextBox.Enabled = false;
                     }
 
-                    cc00f79e1c395a4b019a826cf6fd1bdeb.Start();
+                    runThread.Start();
                 }
                 else
                 {
@@ -125,11 +125,11 @@ namespace WelneLix
             // folder.
             if (selectedFormatIndex != 4 && selectedFormatIndex != 21)
             {
-                if (cfd574006a43312a6af7228b4acc05a64.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     now = DateTime.Now;
                     str = now.ToString(A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3668));
-                    selectedPath = cfd574006a43312a6af7228b4acc05a64.SelectedPath;
+                    selectedPath = folderBrowserDialog.SelectedPath;
                     // The timestamp is added only when the name still equals the default, so
                     // repeated runs with the default name get distinct paths. A custom name is
                     // used as given.
@@ -146,11 +146,11 @@ namespace WelneLix
                     // folder, not the file.
                     if (selectedFormatIndex == 24 || selectedFormatIndex == 25)
                     {
-                        cd0f5da01872429509b1266daa1e17402 = selectedPath;
-                        File.Create(cd0f5da01872429509b1266daa1e17402).Close();
-                        cd0f5da01872429509b1266daa1e17402 = selectedPath + A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5663);
-                        Directory.CreateDirectory(cd0f5da01872429509b1266daa1e17402);
-                        destinationPathTextBox.Text = cd0f5da01872429509b1266daa1e17402;
+                        outputPath = selectedPath;
+                        File.Create(outputPath).Close();
+                        outputPath = selectedPath + A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5663);
+                        Directory.CreateDirectory(outputPath);
+                        destinationPathTextBox.Text = outputPath;
                     }
                     else
                     {
@@ -239,22 +239,22 @@ namespace WelneLix
                 // Start from the default name and replace it only when both boxes are checked and
                 // the text is non-empty. An empty text keeps the default.
                 selectedInputPstFileName = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3140);
-                if (c2c904fc7506094a40e6599cbb0c5a874.Checked)
+                if (nameOptionsCheckBox.Checked)
                 {
-                    flag = (!c95cc07bb4037b70fa21b1f75b7a464f6.Checked ? false : ca6c9399483be40024a0df9323eced136.Text.Length > 0);
+                    flag = (!customNameCheckBox.Checked ? false : customNameTextBox.Text.Length > 0);
                     if (flag)
                     {
-                        selectedInputPstFileName = ca6c9399483be40024a0df9323eced136.Text;
+                        selectedInputPstFileName = customNameTextBox.Text;
                     }
                 }
                 outputModeComboBox.SelectedIndex = 0;
-                c7c2a2a981f34e9156e441f6eacabf11c = 0;
-                cf9aaafcb183d39c93a0f5473031b888a.SelectedIndex = 0;
+                selectedOutputModeIndex = 0;
+                namingComboBox.SelectedIndex = 0;
                 saveFormatComboBox.SelectedIndex = 0;
                 // Zero means no output type is chosen, so do_job starts none of the mail-service
                 // branches until a new type is picked.
                 selectedFormatIndex = 0;
-                cf9aaafcb183d39c93a0f5473031b888a.Enabled = true;
+                namingComboBox.Enabled = true;
                 outputModeLabel.Visible = false;
                 outputModeComboBox.Visible = false;
                 outputModeLabel.Enabled = false;
@@ -269,7 +269,7 @@ namespace WelneLix
                 // Example of the shape: Desktop, a separator, the name, another separator, then
                 // the timestamp. The result goes both to the stored field and to the text box.
                 folderPath = string.Concat(new string[] { folderPath, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5617), selectedInputPstFileName, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5576), str });
-                c968d762bd380ff1ab5c96a52274892f8 = folderPath;
+                defaultDestinationPath = folderPath;
                 destinationPathTextBox.Text = folderPath;
                 conversionWarningText = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5579);
                 advancedSettingsButton.Enabled = true;

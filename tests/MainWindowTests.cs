@@ -85,7 +85,7 @@ namespace WelneLix.Tests
             using (MainWindow window = Window.Shown())
             using (Timer answer = new Timer { Interval = 100 })
             {
-                window.Get<FolderBrowserDialog>("cfd574006a43312a6af7228b4acc05a64").SelectedPath = chosen;
+                window.Get<FolderBrowserDialog>("folderBrowserDialog").SelectedPath = chosen;
                 // The dialogs are modal: a timer finds the open one and accepts it (the preset folder, or
                 // the suggested file of code 4).
                 answer.Tick += (sender, e) =>
@@ -109,7 +109,7 @@ namespace WelneLix.Tests
 
                 // Codes 24 and 25 also make a file at that path, closed for the run to write.
                 window.Set("selectedFormatIndex", 24);
-                window.Get<FolderBrowserDialog>("cfd574006a43312a6af7228b4acc05a64").SelectedPath = folder;
+                window.Get<FolderBrowserDialog>("folderBrowserDialog").SelectedPath = folder;
                 answer.Start();
                 window.Get<Button>("browseDestinationButton").PerformClick();
                 string file = folder + StringTable.Get(5617) + StringTable.Get(3140) + StringTable.Get(5576) + Now;
@@ -132,9 +132,9 @@ namespace WelneLix.Tests
         {
             using (MainWindow window = Window.Shown())
             {
-                window.Get<CheckBox>("c2c904fc7506094a40e6599cbb0c5a874").Checked = true;
-                window.Get<CheckBox>("c95cc07bb4037b70fa21b1f75b7a464f6").Checked = customName;
-                window.Get<TextBox>("ca6c9399483be40024a0df9323eced136").Text = text;
+                window.Get<CheckBox>("nameOptionsCheckBox").Checked = true;
+                window.Get<CheckBox>("customNameCheckBox").Checked = customName;
+                window.Get<TextBox>("customNameTextBox").Text = text;
 
                 Assert.True((bool)window.Call("ResetSettings"));
 

@@ -63,8 +63,8 @@ namespace WelneLix.Tests
                 window.Get<ComboBox>("saveFormatComboBox").SelectedIndex = code;
                 window.Get<CheckBox>("additionalOptionCheckBox").Checked = otherImapServer;
                 window.Get<TextBox>("configurationTextBox").Text = configuration;
-                window.Get<TextBox>("ca6a4515713ba0bca4d84ea7b10b2f3c2").Text = account;
-                window.Get<TextBox>("c4cbb7c138812c3e7c15aa22ac84d0ebf").Text = password;
+                window.Get<TextBox>("accountTextBox").Text = account;
+                window.Get<TextBox>("passwordTextBox").Text = password;
                 answer.Start();
                 window.Call("do_job", null, null);
                 Application.DoEvents();
@@ -128,13 +128,13 @@ namespace WelneLix.Tests
             {
                 Control[] options =
                 {
-                    window.Get<Button>("c1d07a48d42ed253437c31b30088c09df"), window.Get<Button>("c2042ee367308717c9c00684e3da73c7b"),
-                    window.Get<TextBox>("cc44afad711e37872361a4de0e08f9a1e"), window.Get<TextBox>("ca6a4515713ba0bca4d84ea7b10b2f3c2"),
-                    window.Get<TextBox>("c4cbb7c138812c3e7c15aa22ac84d0ebf"),
+                    window.Get<Button>("convertButton"), window.Get<Button>("sourceFolderButton"),
+                    window.Get<TextBox>("sourceFolderTextBox"), window.Get<TextBox>("accountTextBox"),
+                    window.Get<TextBox>("passwordTextBox"),
                 };
-                Label status = window.Get<Label>("cd43d7a0c753cc00418e4f311d79844f1");
+                Label status = window.Get<Label>("statusLabel");
 
-                window.Get<Button>("c1d07a48d42ed253437c31b30088c09df").PerformClick();
+                window.Get<Button>("convertButton").PerformClick();
 
                 Assert.All(options, option => Assert.False(option.Enabled));
                 Assert.True(status.Enabled);
