@@ -22,7 +22,7 @@ namespace WelneLix
 
                     if (runThread != null)
                     {
-                        statusLabel.Text = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3015);
+                        statusLabel.Text = StringTable.Get(3015);
 
                         convertButton.Enabled = false;
                         sourceFolderButton.Enabled = false;
@@ -60,7 +60,7 @@ namespace WelneLix
                     runThread = new Thread(new ThreadStart(this.thread_dummy));
                     if (runThread != null)
                     {
-                        statusLabel.Text = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3015);
+                        statusLabel.Text = StringTable.Get(3015);
 
                         convertButton.Enabled = false;
                         sourceFolderButton.Enabled = false;
@@ -128,18 +128,18 @@ namespace WelneLix
                 if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     now = DateTime.Now;
-                    str = now.ToString(A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3668));
+                    str = now.ToString(StringTable.Get(3668));
                     selectedPath = folderBrowserDialog.SelectedPath;
                     // The timestamp is added only when the name still equals the default, so
                     // repeated runs with the default name get distinct paths. A custom name is
                     // used as given.
-                    if (selectedInputPstFileName != A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3140))
+                    if (selectedInputPstFileName != StringTable.Get(3140))
                     {
-                        selectedPath = string.Concat(new string[] { selectedPath, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5617), selectedInputPstFileName });
+                        selectedPath = string.Concat(new string[] { selectedPath, StringTable.Get(5617), selectedInputPstFileName });
                     }
                     else
                     {
-                        selectedPath = string.Concat(new string[] { selectedPath, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5617), selectedInputPstFileName, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5576), str });
+                        selectedPath = string.Concat(new string[] { selectedPath, StringTable.Get(5617), selectedInputPstFileName, StringTable.Get(5576), str });
                     }
                     // For codes 24 and 25, a file is created at the chosen path, and a separate
                     // folder is created at that path plus a suffix. The text box then shows the
@@ -148,7 +148,7 @@ namespace WelneLix
                     {
                         outputPath = selectedPath;
                         File.Create(outputPath).Close();
-                        outputPath = selectedPath + A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5663);
+                        outputPath = selectedPath + StringTable.Get(5663);
                         Directory.CreateDirectory(outputPath);
                         destinationPathTextBox.Text = outputPath;
                     }
@@ -159,7 +159,7 @@ namespace WelneLix
                         directoryInfo = Directory.CreateDirectory(selectedPath);
                         destinationPathTextBox.Text = selectedPath;
                     }
-                    conversionWarningText = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5579);
+                    conversionWarningText = StringTable.Get(5579);
                     if (selectedFormatIndex == 24 || selectedFormatIndex == 25)
                     {
                         // Codes 24 and 25 also keep the output folder in a second field, so it
@@ -173,16 +173,16 @@ namespace WelneLix
                 if (selectedFormatIndex == 4)
                 {
                     now = DateTime.Now;
-                    str = now.ToString(A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3668));
+                    str = now.ToString(StringTable.Get(3668));
                     fileName = string.Empty;
-                    if (selectedInputPstFileName != A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3140))
+                    if (selectedInputPstFileName != StringTable.Get(3140))
                     {
                         // The null fallback keeps the dialog's FileName from being set to null.
                         fileName = selectedInputPstFileName ?? string.Empty;
                     }
                     else
                     {
-                        fileName = selectedInputPstFileName + A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5576) + str;
+                        fileName = selectedInputPstFileName + StringTable.Get(5576) + str;
                     }
                     saveFileDialog.FileName = fileName;
                     if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -192,26 +192,26 @@ namespace WelneLix
                         // read. The next opening then starts from the suggestion, not the last
                         // choice.
                         saveFileDialog.FileName = fileName;
-                        conversionWarningText = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5672);
+                        conversionWarningText = StringTable.Get(5672);
                     }
                 }
                 else if (selectedFormatIndex == 21)
                 {
                     now = DateTime.Now;
-                    str = now.ToString(A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3668));
+                    str = now.ToString(StringTable.Get(3668));
                     fileName = string.Empty;
-                    if (selectedInputPstFileName != A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3140))
+                    if (selectedInputPstFileName != StringTable.Get(3140))
                     {
                         fileName = selectedInputPstFileName ?? string.Empty;
                     }
                     else
                     {
-                        fileName = selectedInputPstFileName + A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5576) + str;
+                        fileName = selectedInputPstFileName + StringTable.Get(5576) + str;
                     }
                     saveFileDialog.FileName = fileName;
                     // Only code 21 sets a filter. Code 4 keeps whatever filter the dialog already
                     // has.
-                    saveFileDialog.Filter = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(18123);
+                    saveFileDialog.Filter = StringTable.Get(18123);
 
                     if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -219,7 +219,7 @@ namespace WelneLix
                         // becomes the next suggestion.
                         destinationPathTextBox.Text = saveFileDialog.FileName;
 
-                        conversionWarningText = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5672);
+                        conversionWarningText = StringTable.Get(5672);
                     }
                 }
             }
@@ -238,7 +238,7 @@ namespace WelneLix
             {
                 // Start from the default name and replace it only when both boxes are checked and
                 // the text is non-empty. An empty text keeps the default.
-                selectedInputPstFileName = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3140);
+                selectedInputPstFileName = StringTable.Get(3140);
                 if (nameOptionsCheckBox.Checked)
                 {
                     flag = (!customNameCheckBox.Checked ? false : customNameTextBox.Text.Length > 0);
@@ -264,14 +264,14 @@ namespace WelneLix
                 // below with the full timestamped path.
                 saveFileDialog.InitialDirectory = destinationPathTextBox.Text;
                 DateTime now = DateTime.Now;
-                string str = now.ToString(A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(3668));
+                string str = now.ToString(StringTable.Get(3668));
                 string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 // Example of the shape: Desktop, a separator, the name, another separator, then
                 // the timestamp. The result goes both to the stored field and to the text box.
-                folderPath = string.Concat(new string[] { folderPath, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5617), selectedInputPstFileName, A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5576), str });
+                folderPath = string.Concat(new string[] { folderPath, StringTable.Get(5617), selectedInputPstFileName, StringTable.Get(5576), str });
                 defaultDestinationPath = folderPath;
                 destinationPathTextBox.Text = folderPath;
-                conversionWarningText = A.ca0518e8acbb6561cbb92d9a169eb213b.cd3aafaaaaceb4bc06be82bdf177d3c7a(5579);
+                conversionWarningText = StringTable.Get(5579);
                 advancedSettingsButton.Enabled = true;
                 csvOptionsLabel.Enabled = false;
                 csvOptionsButton.Enabled = false;
