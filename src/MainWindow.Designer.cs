@@ -186,7 +186,7 @@ namespace WelneLix
             this.browseDestinationButton.Location = new System.Drawing.Point(505, 104);
             this.browseDestinationButton.Size = new System.Drawing.Size(85, 25);
             this.browseDestinationButton.Text = "Browse...";
-            this.browseDestinationButton.Click += new System.EventHandler(this.btnstopOK_Click);
+            this.browseDestinationButton.Click += new System.EventHandler(this.browseDestinationButton_Click);
             this.sameAsSourceCheckBox.Location = new System.Drawing.Point(90, 135);
             this.sameAsSourceCheckBox.Size = new System.Drawing.Size(250, 20);
             this.sameAsSourceCheckBox.Text = "Same folder as the source";
@@ -315,7 +315,7 @@ namespace WelneLix
             this.convertButton.Size = new System.Drawing.Size(115, 30);
             this.convertButton.Text = "Convert";
             this.convertButton.Click += new System.EventHandler(this.convertButton_Click);
-            this.backgroundWorker.DoWork += new DoWorkEventHandler(this.do_job);
+            this.backgroundWorker.DoWork += new DoWorkEventHandler(this.backgroundWorker_DoWork);
             this.backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
             //
             // MainWindow

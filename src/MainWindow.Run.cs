@@ -12,8 +12,6 @@ namespace WelneLix
 {
     public partial class MainWindow : System.Windows.Forms.Form
     {
-        private delegate void ThreadFilesdowload();
-
         public MainWindow()
         {
             this.InitializeComponent();
@@ -28,7 +26,7 @@ namespace WelneLix
 
         private void convertButton_Click(object sender, EventArgs e)
         {
-            this.CheckAndDownloadRelatedSourceFiles();
+            this.StartRun();
         }
 
         private void sourceFolderButton_Click(object sender, EventArgs e)
@@ -41,17 +39,17 @@ namespace WelneLix
         }
 
         /// <summary>
-        /// Body of the thread that CheckAndDownloadRelatedSourceFiles starts: the background worker
-        /// runs do_job, and its completion gives the options back.
+        /// Body of the thread that StartRun starts: the background worker runs
+        /// backgroundWorker_DoWork, and its completion gives the options back.
         /// </summary>
-        private void thread_dummy()
+        private void RunWorker()
         {
             this.backgroundWorker.RunWorkerAsync();
         }
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            base.Invoke(new ThreadFilesdowload(delegate
+            base.Invoke(new MethodInvoker(delegate
             {
                 this.convertButton.Enabled = true;
                 this.sourceFolderButton.Enabled = true;
@@ -69,7 +67,7 @@ namespace WelneLix
         /// </summary>
         private void display_error()
         {
-            base.BeginInvoke(new ThreadFilesdowload(delegate
+            base.BeginInvoke(new MethodInvoker(delegate
             {
                 MessageBox.Show(this, "The run stopped on an error; Debug.txt tells which.", this.applicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }));
@@ -98,7 +96,8 @@ namespace WelneLix
         /// <summary>
         /// Appends every .eml message of the source folder, its HTML body normalized, to the mailbox
         /// folder named by the destination text, created when absent. The server is "host" or
-        /// "host:port"; a bare host means port 993. A failure reaches do_job, which logs and shows it.
+        /// "host:port"; a bare host means port 993. A failure reaches backgroundWorker_DoWork, which
+        /// logs and shows it.
         /// </summary>
         private void UploadMessages(string server)
         {

@@ -8,7 +8,7 @@ namespace WelneLix
 {
     public partial class MainWindow : System.Windows.Forms.Form
     {
-        private void CheckAndDownloadRelatedSourceFiles()
+        private void StartRun()
         {
             try
             {
@@ -17,7 +17,7 @@ namespace WelneLix
                 if (!this.statusPanel.InvokeRequired)
                 {
                     this.statusLabel.Enabled = true;
-                    ThreadStart threadStart = new ThreadStart(this.thread_dummy);
+                    ThreadStart threadStart = new ThreadStart(this.RunWorker);
                     runThread = new Thread(threadStart);
 
                     if (runThread != null)
@@ -36,8 +36,7 @@ namespace WelneLix
                 }
                 else
                 {
-                    MainWindow.ThreadFilesdowload threadFilesdowload = new MainWindow.ThreadFilesdowload(this.CheckAndDownloadRelatedSourceFiles);
-                    base.Invoke(threadFilesdowload);
+                    base.Invoke(new MethodInvoker(this.StartRun));
                 }
             }
             catch
@@ -47,17 +46,17 @@ namespace WelneLix
         }
 
         /// <summary>
-        /// Same sequence as CheckAndDownloadRelatedSourceFiles. The Invoke branch re-enters this
-        /// method rather than the other one.
+        /// Same sequence as StartRun. The Invoke branch re-enters this method rather than the other
+        /// one.
         /// </summary>
-        private void CheckAndDownloadRelatedSourceFiles1()
+        private void StartRun1()
         {
             try
             {
                 if (!this.statusPanel.InvokeRequired)
                 {
                     this.statusLabel.Enabled = true;
-                    runThread = new Thread(new ThreadStart(this.thread_dummy));
+                    runThread = new Thread(new ThreadStart(this.RunWorker));
                     if (runThread != null)
                     {
                         statusLabel.Text = StringTable.Get(3015);
@@ -73,8 +72,7 @@ namespace WelneLix
                 }
                 else
                 {
-                    MainWindow.ThreadFilesdowload threadFilesdowload = new MainWindow.ThreadFilesdowload(this.CheckAndDownloadRelatedSourceFiles1);
-                    object obj = base.Invoke(threadFilesdowload);
+                    base.Invoke(new MethodInvoker(this.StartRun1));
                 }
             }
             catch
@@ -88,7 +86,7 @@ namespace WelneLix
         /// checked and Gmail otherwise. Codes 29 and 31 go to Office 365, and 32 and 33 go to
         /// Exchange Server. Any other code does nothing here.
         /// </summary>
-        private void do_job(object sender1, DoWorkEventArgs e1)
+        private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -114,7 +112,7 @@ namespace WelneLix
             }
         }
 
-        private void btnstopOK_Click(object sender, EventArgs e)
+        private void browseDestinationButton_Click(object sender, EventArgs e)
         {
             string str;
             string selectedPath;
@@ -251,8 +249,8 @@ namespace WelneLix
                 selectedOutputModeIndex = 0;
                 namingComboBox.SelectedIndex = 0;
                 saveFormatComboBox.SelectedIndex = 0;
-                // Zero means no output type is chosen, so do_job starts none of the mail-service
-                // branches until a new type is picked.
+                // Zero means no output type is chosen, so backgroundWorker_DoWork starts none of the
+                // mail-service branches until a new type is picked.
                 selectedFormatIndex = 0;
                 namingComboBox.Enabled = true;
                 outputModeLabel.Visible = false;

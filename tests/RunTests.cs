@@ -37,7 +37,8 @@ namespace WelneLix.Tests
 
         /// <summary>
         /// Sets the format on a window that has a handle but is never shown (the gate acts at Load),
-        /// then runs do_job as the background worker does. Tells whether an error box came up.
+        /// then runs backgroundWorker_DoWork as the background worker does. Tells whether an error
+        /// box came up.
         /// </summary>
         private bool Upload(int code, bool otherImapServer, string configuration, string account, string password)
         {
@@ -66,7 +67,7 @@ namespace WelneLix.Tests
                 window.Get<TextBox>("accountTextBox").Text = account;
                 window.Get<TextBox>("passwordTextBox").Text = password;
                 answer.Start();
-                window.Call("do_job", null, null);
+                window.Call("backgroundWorker_DoWork", null, null);
                 Application.DoEvents();
                 return errorShown;
             }
