@@ -55,8 +55,7 @@ namespace WelneLix
 				this.saveFileDialog.InitialDirectory = this.destinationPathTextBox.Text;
 				this.conversionWarningText = StringTable.Get(5672);
 				this.saveFileDialog.Filter = StringTable.Get(16128);
-				DateTime dateTime = DateTime.Now;
-				string dateNow = dateTime.ToString(StringTable.Get(3668));
+				string dateNow = DateTime.Now.ToString(StringTable.Get(3668));
 				string saveCsvFilename = string.Empty;
 				if (this.selectedInputPstFileName != StringTable.Get(3140))
 					saveCsvFilename = this.selectedInputPstFileName;
@@ -252,8 +251,7 @@ namespace WelneLix
 					this.outputOptionLabel.Visible = true;
 					this.outputOptionComboBox.Visible = true;
 				}
-				DateTime dateTime = DateTime.Now;
-				string dateNow = dateTime.ToString(StringTable.Get(3668));
+				string dateNow = DateTime.Now.ToString(StringTable.Get(3668));
 				this.destinationPathTextBox.Text = dateNow;
 				this.advancedSettingsButton.Enabled = false;
 				this.customOptionCheckBox.Enabled = false;
@@ -306,8 +304,7 @@ namespace WelneLix
 				this.destinationPathTextBox.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
 				this.saveFileDialog.InitialDirectory = this.destinationPathTextBox.Text;
 				this.conversionWarningText = StringTable.Get(5672);
-				DateTime dateTime = DateTime.Now;
-				string dateNow = dateTime.ToString(StringTable.Get(3668));
+				string dateNow = DateTime.Now.ToString(StringTable.Get(3668));
 				string saveFilename = string.Empty;
 				if (this.selectedInputPstFileName != StringTable.Get(3140))
 					saveFilename = this.selectedInputPstFileName;
@@ -441,7 +438,7 @@ namespace WelneLix
 					if (this.selectedFormatIndex == 23) this.sameAsSourceCheckBox.Visible = false;
 					if (this.sameAsSourceCheckBox.Checked)
 					{
-						int lastSeparator = this.strSourceDirectory.ToString().LastIndexOf('\\');
+						int lastSeparator = this.strSourceDirectory.LastIndexOf('\\');
 						if (lastSeparator != -1)
 						{
 							this.destinationPathTextBox.Text = this.strSourceDirectory.Substring(0, lastSeparator);
@@ -452,8 +449,7 @@ namespace WelneLix
 					}
 					else
 					{
-						DateTime dateTime = DateTime.Now;
-						string dateNow = dateTime.ToString(StringTable.Get(3668));
+						string dateNow = DateTime.Now.ToString(StringTable.Get(3668));
 						string destinationPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
 						if (this.selectedFormatIndex == 26)
 						{

@@ -17,8 +17,7 @@ namespace WelneLix
                 if (!this.statusPanel.InvokeRequired)
                 {
                     this.statusLabel.Enabled = true;
-                    ThreadStart threadStart = new ThreadStart(this.RunWorker);
-                    runThread = new Thread(threadStart);
+                    runThread = new Thread(new ThreadStart(this.RunWorker));
 
                     if (runThread != null)
                     {
@@ -114,19 +113,16 @@ namespace WelneLix
 
         private void browseDestinationButton_Click(object sender, EventArgs e)
         {
-            string str;
+            string dateNow;
             string selectedPath;
-            DirectoryInfo directoryInfo;
             string fileName;
-            DateTime now;
             // Codes 4 and 21 write a single file and use the save dialog. Every other code picks a
             // folder.
             if (selectedFormatIndex != 4 && selectedFormatIndex != 21)
             {
                 if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    now = DateTime.Now;
-                    str = now.ToString(StringTable.Get(3668));
+                    dateNow = DateTime.Now.ToString(StringTable.Get(3668));
                     selectedPath = folderBrowserDialog.SelectedPath;
                     // The timestamp is added only when the name still equals the default, so
                     // repeated runs with the default name get distinct paths. A custom name is
@@ -137,7 +133,7 @@ namespace WelneLix
                     }
                     else
                     {
-                        selectedPath = string.Concat(new string[] { selectedPath, StringTable.Get(5617), selectedInputPstFileName, StringTable.Get(5576), str });
+                        selectedPath = string.Concat(new string[] { selectedPath, StringTable.Get(5617), selectedInputPstFileName, StringTable.Get(5576), dateNow });
                     }
                     // For codes 24 and 25, a file is created at the chosen path, and a separate
                     // folder is created at that path plus a suffix. The text box then shows the
@@ -154,7 +150,7 @@ namespace WelneLix
                     {
                         // CreateDirectory does nothing if the folder already exists, so reusing a
                         // name does not fail here.
-                        directoryInfo = Directory.CreateDirectory(selectedPath);
+                        Directory.CreateDirectory(selectedPath);
                         destinationPathTextBox.Text = selectedPath;
                     }
                     conversionWarningText = StringTable.Get(5579);
@@ -170,8 +166,7 @@ namespace WelneLix
             {
                 if (selectedFormatIndex == 4)
                 {
-                    now = DateTime.Now;
-                    str = now.ToString(StringTable.Get(3668));
+                    dateNow = DateTime.Now.ToString(StringTable.Get(3668));
                     fileName = string.Empty;
                     if (selectedInputPstFileName != StringTable.Get(3140))
                     {
@@ -180,7 +175,7 @@ namespace WelneLix
                     }
                     else
                     {
-                        fileName = selectedInputPstFileName + StringTable.Get(5576) + str;
+                        fileName = selectedInputPstFileName + StringTable.Get(5576) + dateNow;
                     }
                     saveFileDialog.FileName = fileName;
                     if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -195,8 +190,7 @@ namespace WelneLix
                 }
                 else if (selectedFormatIndex == 21)
                 {
-                    now = DateTime.Now;
-                    str = now.ToString(StringTable.Get(3668));
+                    dateNow = DateTime.Now.ToString(StringTable.Get(3668));
                     fileName = string.Empty;
                     if (selectedInputPstFileName != StringTable.Get(3140))
                     {
@@ -204,7 +198,7 @@ namespace WelneLix
                     }
                     else
                     {
-                        fileName = selectedInputPstFileName + StringTable.Get(5576) + str;
+                        fileName = selectedInputPstFileName + StringTable.Get(5576) + dateNow;
                     }
                     saveFileDialog.FileName = fileName;
                     // Only code 21 sets a filter. Code 4 keeps whatever filter the dialog already
@@ -231,7 +225,6 @@ namespace WelneLix
         private bool ResetSettings()
         {
             bool flag;
-            bool flag1;
             try
             {
                 // Start from the default name and replace it only when both boxes are checked and
@@ -261,12 +254,11 @@ namespace WelneLix
                 // The save dialog takes the bare Desktop folder before the text box is overwritten
                 // below with the full timestamped path.
                 saveFileDialog.InitialDirectory = destinationPathTextBox.Text;
-                DateTime now = DateTime.Now;
-                string str = now.ToString(StringTable.Get(3668));
+                string dateNow = DateTime.Now.ToString(StringTable.Get(3668));
                 string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 // Example of the shape: Desktop, a separator, the name, another separator, then
                 // the timestamp. The result goes both to the stored field and to the text box.
-                folderPath = string.Concat(new string[] { folderPath, StringTable.Get(5617), selectedInputPstFileName, StringTable.Get(5576), str });
+                folderPath = string.Concat(new string[] { folderPath, StringTable.Get(5617), selectedInputPstFileName, StringTable.Get(5576), dateNow });
                 defaultDestinationPath = folderPath;
                 destinationPathTextBox.Text = folderPath;
                 conversionWarningText = StringTable.Get(5579);
@@ -325,8 +317,7 @@ namespace WelneLix
             // This sits outside the try, so it runs even after a failed reset. If it throws, the
             // exception reaches the caller.
             csvOptionsComboBox.SelectedIndex = 0;
-            flag1 = true;
-            return flag1;
+            return true;
         }
     }
 }
