@@ -5,7 +5,7 @@ using Xunit;
 
 namespace WelneLix.Tests
 {
-    /// <summary>J1 start, J2 format choice, J3 destination and J4 defaults, through the window as the program builds it.</summary>
+    /// <summary>Start, format choice, destination and defaults, through the window as the program builds it.</summary>
     public class MainWindowTests
     {
         private static readonly string Desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);

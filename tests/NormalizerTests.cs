@@ -3,7 +3,7 @@ using Xunit;
 
 namespace WelneLix.Tests
 {
-    /// <summary>J7: the HTML normalizer that each uploaded message goes through.</summary>
+    /// <summary>The HTML normalizer that each uploaded message goes through.</summary>
     public class NormalizerTests
     {
         private static string Normalize(string html)

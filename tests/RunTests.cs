@@ -12,8 +12,8 @@ using Xunit;
 namespace WelneLix.Tests
 {
     /// <summary>
-    /// J5 a run, J6 the uploads and J8 the logs, against the local IMAP server that tests/run
-    /// starts; App.config points the Gmail and Office 365 servers at it.
+    /// A run, the uploads and the logs, against the local IMAP server that tests/run starts;
+    /// App.config points the Gmail and Office 365 servers at it.
     /// </summary>
     public class RunTests
     {
